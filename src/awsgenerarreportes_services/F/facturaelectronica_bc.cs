@@ -407,6 +407,7 @@ namespace GeneXus.Programs
 		{
 			Gx_mode = lMode;
 		}
+
 		public int A1EmpresaId, A21FEEMICdgDGISucur, A32FERECCP ;
 		public long A3FECabId, A157SobreId, A236SobreEEId, A6FEIDDocNro, A105FECAEDnro, A106FECAEHnro, A107FECAENA, A340FENroOrdId, A341FENroOrdIdEE,
 			A497FEIDDocOriginalNro ;
