@@ -16,8 +16,8 @@ public class FacturaElectronicaTests
 		connection.Open();
 		SqliteCommand command = connection.CreateCommand();
 		command.CommandText = File.ReadAllText("FacturaElectronica.sql") + "INSERT INTO Empresa VALUES (1);"
-			+ "INSERT INTO FacturaElectronica (EmpresaId, FEFechaAlta, FECabId, FEIDDocTipoCFE, FEIDDocSerie, FEIDDocNro, FEIDDocFchEmis, FETOTMntTotal, FECabAptaResumen)"
-			+ " VALUES (1, '2026-03-01', 7, 111, 'A', 1234, '2026-03-02', 1220.5, 1), (2, '2026-03-01', 8, 101, 'B', 5, NULL, 10, 0);";
+			+ "INSERT INTO FacturaElectronica (EmpresaId, FEFechaAlta, FECabId, FEIDDocTipoCFE, FEIDDocSerie, FEIDDocNro, FEIDDocFchEmis, FETOTMntTotal, FECabAptaResumen, FEQRImageName, FEQRImageType)"
+			+ " VALUES (1, '2026-03-01', 7, 111, 'A', 1234, '2026-03-02', 1220.5, 1, 'qr.png', 'png'), (2, '2026-03-01', 8, 101, 'B', 5, NULL, 10, 0, NULL, NULL);";
 		command.ExecuteNonQuery();
 		return new facturaelectronica_bc(new GxContext(database));
 	}
@@ -37,6 +37,8 @@ public class FacturaElectronicaTests
 		Assert.False(factura.n5FEIDDocSerie);
 		Assert.True(factura.n15FEEMIRznSoc);
 		Assert.Equal("", factura.A15FEEMIRznSoc);
+		Assert.Equal("png", factura.A314FEQRImage_Filetype);
+		Assert.Equal("qr.png", factura.A314FEQRImage_Filename);
 	}
 
 	[Fact]
